@@ -1,0 +1,131 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+
+namespace WelroDex
+{
+    public class YaziSinifi
+    {
+        //----------------------------------------------//
+        //--Public -----------------------------------//
+        public string textBoyutAyarla(string text, Font font, int genislik, int yukseklik, bool satir, PrintPageEventArgs e)
+        {
+            string sayiTutucu = "";
+            int gelenDeger = 0;
+            SizeF stringSize = new SizeF();
+            SizeF harfGenislikOlcusu = new SizeF();
+            text = text.Replace("\n", " ");
+
+            stringSize = e.Graphics.MeasureString(text, font);
+            harfGenislikOlcusu = e.Graphics.MeasureString(".", font);
+
+            float uzunlukSkalasi = 0;
+            uzunlukSkalasi = stringSize.Width / (float)text.Length;
+
+            if (satir == false)
+            {
+                if (stringSize.Width > genislik)
+                {
+                    gelenDeger = (int)(genislik / uzunlukSkalasi) - 1;
+
+                    sayiTutucu = text.Substring(0, gelenDeger);
+                    stringSize = e.Graphics.MeasureString(sayiTutucu + "...", font);
+
+                    if (stringSize.Width > genislik)
+                    {
+                        while (stringSize.Width >= genislik)
+                        {
+                            sayiTutucu = sayiTutucu.Substring(0, sayiTutucu.Length - 1);
+                            stringSize = e.Graphics.MeasureString(sayiTutucu + "...", font);
+                        }
+                    }
+
+                    sayiTutucu += "...";
+                    return sayiTutucu;
+                }
+                else
+                {
+                    return text;
+                }
+            }
+            else if (satir == true)
+            {
+                if (stringSize.Width > genislik)
+                {
+                    string[] ayirici = { " " };
+                    string str = text;
+                    string[] kelimeler = str.Split(ayirici, StringSplitOptions.RemoveEmptyEntries);
+                    string temp = "";
+                    int sayac = 1;
+                    foreach (var item in kelimeler)
+                    {
+                        stringSize = e.Graphics.MeasureString(temp + item, font);
+
+                        if ((stringSize.Height * sayac) >= yukseklik)
+                        {
+                            if (sayiTutucu != "")
+                            {
+                                sayiTutucu = sayiTutucu.Remove(sayiTutucu.Length - 3, 3);
+                                temp = "...";
+                                break;
+                            }
+
+                        }
+
+                        if (stringSize.Width > genislik)
+                        {
+                            sayiTutucu = sayiTutucu + temp + "\n";
+                            temp = "";
+                            temp = item;
+                            sayac++;
+                        }
+                        else
+                        {
+                            if (temp == "")
+                                temp = item;
+                            else
+                                temp = temp + " " + item;
+                        }
+                    }
+
+                    sayiTutucu += temp;
+
+                    return sayiTutucu;
+                }
+                else
+                {
+                    return text;
+                }
+            }
+
+            return sayiTutucu;
+        }
+        public void yaziStretch(Rectangle target, string yazi, Font font, int rotate, PrintPageEventArgs e)
+        {
+            StringFormat stringf = new StringFormat();
+            GraphicsPath p = new GraphicsPath();
+            p.AddString(yazi, font.FontFamily, Convert.ToInt32(FontStyle.Bold), target.Height, new PointF(0, 0), stringf);
+
+            RectangleF rect = p.GetBounds();
+
+            PointF[] destinationPoints =
+            {
+                new PointF(target.Left, target.Top),
+                new PointF(target.Right,target.Top),
+                new PointF(target.Left,target.Bottom),
+            };
+
+            e.Graphics.Transform = new Matrix(rect, destinationPoints);
+            e.Graphics.RotateTransform(rotate);
+
+            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            e.Graphics.FillPath(Brushes.Black, p);
+
+            p.Dispose();
+            stringf.Dispose();
+            font.Dispose();
+        }
+        //----------------------------------------------//
+    }
+}
