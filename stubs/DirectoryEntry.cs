@@ -11,12 +11,13 @@ namespace System.DirectoryServices
 {
     public class DirectoryEntry
     {
-        public const string DosyaDegiskeni = "WELRODEX_WINNT_DOSYASI";
+        private const string DosyaDegiskeni = "WELRODEX_WINNT_DOSYASI";
 
-        private readonly string grup;
+        private readonly List<DirectoryEntry> cocuklar = new List<DirectoryEntry>();
 
         public string Name { get; private set; }
         public string SchemaClassName { get; private set; }
+        public IEnumerable<DirectoryEntry> Children { get { return cocuklar; } }
 
         public DirectoryEntry(string path)
         {
@@ -24,56 +25,35 @@ namespace System.DirectoryServices
                 throw new NotSupportedException("Yalnızca \"WinNT:\" kökü var: " + path);
             Name = "WinNT:";
             SchemaClassName = "Namespace";
+            DosyayiOku();
         }
 
-        private DirectoryEntry(string ad, string sinif, string grupAdi)
+        private DirectoryEntry(string ad, string sinif)
         {
             Name = ad;
             SchemaClassName = sinif;
-            grup = grupAdi;
         }
 
-        public IEnumerable<DirectoryEntry> Children
-        {
-            get
-            {
-                List<DirectoryEntry> cocuklar = new List<DirectoryEntry>();
-                if (SchemaClassName == "Namespace")
-                {
-                    foreach (string[] satir in Satirlar())
-                        if (satir[1] == null) cocuklar.Add(new DirectoryEntry(satir[0], "Domain", satir[0]));
-                }
-                else if (SchemaClassName == "Domain")
-                {
-                    foreach (string[] satir in Satirlar())
-                        if (satir[1] != null && satir[0] == grup) cocuklar.Add(new DirectoryEntry(satir[1], satir[2], grup));
-                }
-                return cocuklar;
-            }
-        }
-
-        // Her satır için { grup, cihaz, sınıf }; grup başlığında cihaz null
-        private static IEnumerable<string[]> Satirlar()
+        // Çalışma gruplarını ve altlarındaki cihazları dosyadan bir kez kurar
+        private void DosyayiOku()
         {
             string dosya = Environment.GetEnvironmentVariable(DosyaDegiskeni);
             if (string.IsNullOrEmpty(dosya) || !File.Exists(dosya))
-                yield break;
+                return;
 
-            string grupAdi = null;
+            DirectoryEntry grup = null;
             foreach (string ham in File.ReadAllLines(dosya))
             {
                 string satir = ham.Trim();
+                int esit = satir.IndexOf('=');
                 if (satir == "" || satir.StartsWith("#")) continue;
                 if (satir.StartsWith("[") && satir.EndsWith("]"))
                 {
-                    grupAdi = satir.Substring(1, satir.Length - 2).Trim();
-                    yield return new[] { grupAdi, null, null };
+                    grup = new DirectoryEntry(satir.Substring(1, satir.Length - 2).Trim(), "Domain");
+                    cocuklar.Add(grup);
                 }
-                else if (grupAdi != null && satir.IndexOf('=') > 0)
-                {
-                    int esit = satir.IndexOf('=');
-                    yield return new[] { grupAdi, satir.Substring(0, esit).Trim(), satir.Substring(esit + 1).Trim() };
-                }
+                else if (grup != null && esit > 0)
+                    grup.cocuklar.Add(new DirectoryEntry(satir.Substring(0, esit).Trim(), satir.Substring(esit + 1).Trim()));
             }
         }
     }
