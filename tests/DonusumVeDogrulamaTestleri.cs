@@ -46,12 +46,20 @@ namespace Testler
         }
 
         [Fact]
+        public void DB_Metin_Gecerlilik_Kontrolu()
+        {
+            Assert.True(Tools.DB_Metin_Gecerlilik_Kontrol("db1.dbx0@bool"));
+            Assert.True(Tools.DB_Metin_Gecerlilik_Kontrol("db10.w4@int"));
+            Assert.False(Tools.DB_Metin_Gecerlilik_Kontrol("merhaba"));
+            Assert.False(Tools.DB_Metin_Gecerlilik_Kontrol("db1.dbx0@text"));
+        }
+
+        [Fact]
         public void SayiFormatiSayisalDegerVeIPv4Dogrulamalari()
         {
             Assert.True(Tools.Test_SayiFormat_Regex("#,##"));
             Assert.True(Tools.Test_SayiFormat_Regex("U###"));
             Assert.False(Tools.Test_SayiFormat_Regex("#,##0.00"));
-            Assert.False(Tools.DB_Metin_Gecerlilik_Kontrol("metin"));
 
             Assert.True(Tools.Sayisal_Deger_Kontrolu("42"));
             Assert.False(Tools.Sayisal_Deger_Kontrolu("kırk"));

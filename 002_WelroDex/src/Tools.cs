@@ -937,7 +937,7 @@ namespace WelroDex
         /// <returns></returns>
         public static bool DB_Metin_Gecerlilik_Kontrol(string yazi)
         {
-            string test = @"(db)(^[0-9])+.(d|w|dbx|r)(^[0-9])(@)(test|bool|int|dint|real)";
+            string test = @"(db)([0-9])+.(d|w|dbx|r)([0-9])(@)(test|bool|int|dint|real)";
 
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(test);
 
