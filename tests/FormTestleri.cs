@@ -96,13 +96,13 @@ namespace Testler
             using (Form form = new Form())
             {
                 DataGridView d = Tablo(form);
-                d.Columns["Ad"].Visible = false;
+                d.Columns["ID"].Visible = false;
                 string dosya = Path.Combine(Yardimci.GeciciKlasor(), "liste.csv");
 
                 Yardimci.MesajKutusunuCevapla(DialogResult.OK, () => Tools.CSV_DataGridKaydet(d, dosya, "Kişiler"), out bool kaydedildi);
 
                 Assert.True(kaydedildi);
-                Assert.Equal(new[] { "Kişiler", "", "", "Numara", "1", "12", "5" }, File.ReadAllLines(dosya));
+                Assert.Equal(new[] { "Kişiler", "", "", "Ad", "Ali", "Veli", "Ayşe" }, File.ReadAllLines(dosya));
             }
         }
 

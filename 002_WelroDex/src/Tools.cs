@@ -1709,6 +1709,7 @@ namespace WelroDex
                 sw.WriteLine("\n");
 
                 var kolonlar = dg.Columns.Cast<DataGridViewColumn>().OrderBy(dgvc => dgvc.DisplayIndex).ToArray();
+                int ilkGorunen = Array.FindIndex(kolonlar, dgvc => dgvc.Visible);
 
                 for (int i = 0; i < kolonlar.Length; i++)
                 {
@@ -1717,7 +1718,7 @@ namespace WelroDex
                         continue;
                     }
 
-                    if (i == 0) veri = kolonlar[i].HeaderText;
+                    if (i == ilkGorunen) veri = kolonlar[i].HeaderText;
                     else
                         veri += ";" + kolonlar[i].HeaderText;
                 }
@@ -1736,7 +1737,7 @@ namespace WelroDex
 
                         indexAssignment = kolonlar[k].Index;
 
-                        if (k == 0) veri = dg.Rows[i].Cells[indexAssignment].Value.ToString();
+                        if (k == ilkGorunen) veri = dg.Rows[i].Cells[indexAssignment].Value.ToString();
                         else
                             veri += ";" + dg.Rows[i].Cells[indexAssignment].Value.ToString();
                     }
