@@ -51,13 +51,17 @@ namespace Testler
         [Fact]
         public void Local_IP_Adresim_MakineninDisAdresi()
         {
-            bool bulundu = false;
-            string ip = ag.Local_IP_Adresim(ref bulundu);
+            foreach (NetworkInterfaceType tip in new[] { NetworkInterfaceType.Unknown, NetworkInterfaceType.Ethernet })
+            {
+                bool bulundu = false;
+                string ip = ag.Local_IP_Adresim(ref bulundu, tip);
 
-            var adresler = NetworkInterface.GetAllNetworkInterfaces().SelectMany(n => n.GetIPProperties().UnicastAddresses)
-                .Select(a => a.Address).Where(a => a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a)).Select(a => a.ToString()).ToList();
-            Assert.Equal(adresler.Count > 0, bulundu);
-            Assert.Contains(ip, adresler.Concat(new[] { "0.0.0.0" }));
+                var adresler = NetworkInterface.GetAllNetworkInterfaces().Where(n => tip == NetworkInterfaceType.Unknown || n.NetworkInterfaceType == tip)
+                    .SelectMany(n => n.GetIPProperties().UnicastAddresses)
+                    .Select(a => a.Address).Where(a => a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a)).Select(a => a.ToString()).ToList();
+                Assert.Equal(adresler.Count > 0, bulundu);
+                Assert.Contains(ip, adresler.Concat(new[] { "0.0.0.0" }));
+            }
         }
 
         [Fact]
@@ -85,18 +89,32 @@ namespace Testler
         {
             List<string> bulunanlar = new List<string>();
             List<string> kontrolEdilenler = new List<string>();
+            List<int> olayIplikleri = new List<int>();
             ManualResetEvent bitti = new ManualResetEvent(false);
-            ag.IpBulundu += (s, e) => bulunanlar.Add(e.bulunanIpAdresi);
+            ag.IpBulundu += (s, e) => { bulunanlar.Add(e.bulunanIpAdresi); olayIplikleri.Add(Thread.CurrentThread.ManagedThreadId); };
             ag.IpKontrolEdildi += (s, e) =>
             {
                 kontrolEdilenler.Add(e.ipTaramaSirasi + "=" + e.kontrolEdilenIpAdresi);
+                olayIplikleri.Add(Thread.CurrentThread.ManagedThreadId);
                 if (e.ipTaramaSirasi == 3) { ag.ipTaramaDurdur = true; bitti.Set(); }
             };
 
-            ag.IpTarama("127.0.0.1");
+            // tarama bir WinForms arayüz ipliğinden başlar; olaylar o iplikte gelmeli
+            SynchronizationContext onceki = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            try
+            {
+                ag.IpTarama("127.0.0.1");
+                for (int i = 0; i < 600 && !bitti.WaitOne(0); i++) Tools.Bekleme(50);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(onceki);
+            }
 
-            Assert.True(bitti.WaitOne(30000));
+            Assert.True(bitti.WaitOne(0));
             Thread.Sleep(500);
+            Assert.All(olayIplikleri, iplik => Assert.Equal(Thread.CurrentThread.ManagedThreadId, iplik));
             Assert.Equal(new[] { "0=127.0.0.0", "1=127.0.0.1", "2=127.0.0.2", "3=127.0.0.3" }, kontrolEdilenler);
             Assert.Contains("127.0.0.1", bulunanlar);
             Assert.Contains("127.0.0.3", bulunanlar);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using WelroDex;
 using Xunit;
 
@@ -59,7 +60,7 @@ namespace Testler
         {
             Assert.True(Tools.Test_SayiFormat_Regex("#,##"));
             Assert.True(Tools.Test_SayiFormat_Regex("U###"));
-            Assert.False(Tools.Test_SayiFormat_Regex("#,##0.00"));
+            Assert.True(Tools.Test_SayiFormat_Regex("#,##0.00"));
 
             Assert.True(Tools.Sayisal_Deger_Kontrolu("42"));
             Assert.False(Tools.Sayisal_Deger_Kontrolu("kırk"));
@@ -84,6 +85,8 @@ namespace Testler
             for (int i = 0; i < 20; i++)
                 Assert.InRange(Tools.Rastgele_Tam_Sayi(3), 0, 2);
             Assert.InRange(Tools.Rastgele_Tam_Sayi(), 0, int.MaxValue);
+            // art arda, aynı milisaniyede yapılan çağrılar da farklı sayılar verir
+            Assert.True(Enumerable.Range(0, 20).Select(i => Tools.Rastgele_Tam_Sayi()).Distinct().Count() > 10);
 
             Tools.isletim_Sistemi_Belirle();
             Assert.Equal(Environment.OSVersion.Platform == PlatformID.Win32NT ? isletim_Sistemi.Windows : isletim_Sistemi.Linux, Tools.isletimSistemi);

@@ -97,12 +97,14 @@ namespace Testler
             {
                 DataGridView d = Tablo(form);
                 d.Columns["ID"].Visible = false;
+                d.Rows.Add(8, null);        // Ad hücresi boş
+                d.AllowUserToAddRows = true; // yeni satır yer tutucusu
                 string dosya = Path.Combine(Yardimci.GeciciKlasor(), "liste.csv");
 
                 Yardimci.MesajKutusunuCevapla(DialogResult.OK, () => Tools.CSV_DataGridKaydet(d, dosya, "Kişiler"), out bool kaydedildi);
 
                 Assert.True(kaydedildi);
-                Assert.Equal(new[] { "Kişiler", "", "", "Ad", "Ali", "Veli", "Ayşe" }, File.ReadAllLines(dosya));
+                Assert.Equal(new[] { "Kişiler", "", "", "Ad", "Ali", "Veli", "Ayşe", "" }, File.ReadAllLines(dosya));
             }
         }
 
@@ -276,6 +278,7 @@ namespace Testler
             Assert.Equal(new Size(20, 10), Tools.Resmi_Cerceveye_Ayarla(20, 20, genis).Size);
             Assert.Equal(new Size(10, 20), Tools.Resmi_Cerceveye_Ayarla(30, 20, new Bitmap(50, 100)).Size);
             Assert.Same(genis, Tools.Resmi_Cerceveye_Ayarla(200, 200, genis));
+            Assert.Equal(new Size(40, 80), Tools.Resmi_Cerceveye_Ayarla(40, 200, new Bitmap(50, 100)).Size);
         }
 
         static PrintPageEventArgs Sayfa(Bitmap resim)
@@ -302,13 +305,17 @@ namespace Testler
             Assert.Equal(yazi, satirli.Replace("\n", " "));
 
             Assert.Equal("kisa", new YaziSinifi().textBoyutAyarla("kisa", font, 300, 20, false, e));
+            // ilk kelime tek başına sığmaz, ikinci satırda yükseklik dolar
+            Assert.Equal("...", new YaziSinifi().textBoyutAyarla("uzunuzunuzunkelime iki", font, 30, 20, true, e));
         }
 
         [Fact]
         public void YaziStretch_YaziyiHedefAlanaCizer()
         {
             Bitmap resim = new Bitmap(200, 100);
-            new YaziSinifi().yaziStretch(new Rectangle(50, 25, 100, 50), "WELRO", new Font(FontFamily.GenericSansSerif, 12), 0, Sayfa(resim));
+            PrintPageEventArgs sayfa = Sayfa(resim);
+            new YaziSinifi().yaziStretch(new Rectangle(50, 25, 100, 50), "WELRO", new Font(FontFamily.GenericSansSerif, 12), 0, sayfa);
+            Assert.True(sayfa.Graphics.Transform.IsIdentity); // sayfaya sonra çizilenler ölçeklenmez
 
             int icerde = 0, disarda = 0;
             for (int x = 0; x < 200; x++)

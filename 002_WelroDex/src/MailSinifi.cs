@@ -59,10 +59,12 @@ namespace WelroDex
             if (aliciMail.Count == 0)
                 return false;
 
+            MailMessage message = null;
+            System.Net.Mail.SmtpClient smtp = null;
             try
             {
-                MailMessage message = new MailMessage();
-                System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient(smtpAdresi);
+                message = new MailMessage();
+                smtp = new System.Net.Mail.SmtpClient(smtpAdresi);
 
                 message.From = new MailAddress(gonderenMail);
                 for (int i = 0; i < aliciMail.Count; i++)
@@ -87,6 +89,11 @@ namespace WelroDex
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                if (message != null) message.Dispose();   // ekteki dosyayı da kapatır
+                if (smtp != null) smtp.Dispose();
             }
         }
     }

@@ -16,7 +16,9 @@ namespace WelroDex
         public event IpBulunduOlayi IpBulundu;
         public event IpKontrolOlayi IpKontrolEdildi;
         public int ipTaramaSirasi { get; set; }
-        public bool ipTaramaDurdur { get; set; }
+        private volatile bool ipTaramaDurdurAlani;
+        public bool ipTaramaDurdur { get { return ipTaramaDurdurAlani; } set { ipTaramaDurdurAlani = value; } }
+        private SynchronizationContext arayuzBaglami;
         public NetworkSinifi()
         {
         }
@@ -29,7 +31,7 @@ namespace WelroDex
             }
             else
             {
-                Control.CheckForIllegalCrossThreadCalls = false;
+                arayuzBaglami = SynchronizationContext.Current; // olaylar taramayı başlatan (arayüz) ipliğinde yayınlanır
                 ipTaramaSirasi = 0;
                 ipTaramaDurdur = false;
 
@@ -52,6 +54,14 @@ namespace WelroDex
             ipTaramaDurdur = b;
         }
 
+        private void olayYayinla(Action olay)
+        {
+            if (arayuzBaglami == null)
+                olay();
+            else
+                arayuzBaglami.Send(d => olay(), null);
+        }
+
         private void KanalIleIpTara(string agGecidi)
         {
             bool pc;
@@ -67,9 +77,9 @@ namespace WelroDex
                 pc = pingAt(ip);
                 if (pc)
                 {
-                    if (IpBulundu != null) IpBulundu(this, new NetworkSinifiEventsArgs(ip));
+                    if (IpBulundu != null) olayYayinla(() => IpBulundu(this, new NetworkSinifiEventsArgs(ip)));
                 }
-                if (IpKontrolEdildi != null) IpKontrolEdildi(this, new NetworkSinifiEventsArgs(i, ip));
+                if (IpKontrolEdildi != null) olayYayinla(() => IpKontrolEdildi(this, new NetworkSinifiEventsArgs(i, ip)));
                 degiskenleriGuncelle(i, ipTaramaDurdur);
 
                 if (ipTaramaDurdur)
@@ -137,7 +147,10 @@ namespace WelroDex
             {
                 return false;
             }
-
+            finally
+            {
+                ping.Dispose();
+            }
         }
         /// <summary>
         /// O ağdaki cihazların adlarını liste şeklinde döndürür.
@@ -222,7 +235,7 @@ namespace WelroDex
             try
             {
                 web = istemci.DownloadString(siteAdresi);
-                web = web.Substring(web.IndexOf('<'));
+                web = web.Substring(Math.Max(web.IndexOf('<'), 0));
                 return web;
             }
             catch (Exception ex)
@@ -230,7 +243,10 @@ namespace WelroDex
                 MessageBox.Show(ex.Message);
                 return "";
             }
-            
+            finally
+            {
+                istemci.Dispose();
+            }
         }
 
         public string Local_IP_Adresim(ref bool ip_Kontrol, NetworkInterfaceType Network_Tipi = NetworkInterfaceType.Unknown)
@@ -258,7 +274,7 @@ namespace WelroDex
                     else if (Tools.isletimSistemi == isletim_Sistemi.Linux)
                     {
                         if (Network_Tipi == NetworkInterfaceType.Ethernet)
-                            if (adapter.NetworkInterfaceType.ToString().Trim().ToLower() != "ens33")
+                            if (adapter.NetworkInterfaceType.ToString().Trim().ToLower() != "ethernet")
                             {
                                 continue;
                             }

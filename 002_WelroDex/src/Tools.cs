@@ -68,7 +68,7 @@ namespace WelroDex
             foreach (DataGridViewRow rw in d.Rows) rw.Selected = false;
             foreach (DataGridViewRow dr in d.Rows)
             {
-                if (dr.Cells[secilecekSatirinSutunAdi].Value.ToString() == secilecekSatirDegeri.ToString())
+                if (Convert.ToString(dr.Cells[secilecekSatirinSutunAdi].Value) == secilecekSatirDegeri.ToString())
                 {
                     dr.Selected = true;
                     d.Select();
@@ -191,7 +191,7 @@ namespace WelroDex
         {
             bool sonuc = false;
             double yeniSayi = 0;
-            double sayi = 0;
+            double sayi = double.MinValue;
             for (int i = 0; i < d.Rows.Count; i++)
             {
                 try
@@ -205,7 +205,7 @@ namespace WelroDex
                 }
             }
 
-            return sayi;
+            return sayi == double.MinValue ? 0 : sayi;
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace WelroDex
                 }
                 else
                 {
-                    sonuc = item.ToString().IndexOf((bulunan));
+                    sonuc = item.ToString() == bulunan ? 0 : -1;
                     if (sonuc != -1)
                     {
                         bulNo++;
@@ -976,7 +976,7 @@ namespace WelroDex
         /// <returns></returns>
         public static bool Test_SayiFormat_Regex(string format)
         {
-            string pattern = @"^(u|U)?#+([,]#+)?$";
+            string pattern = @"^(u|U)?#+([,]#+)?0*(\.0+)?$";
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(pattern);
             bool sonuc = reg.IsMatch(format);
             return sonuc;
@@ -1105,7 +1105,7 @@ namespace WelroDex
         /// <returns></returns>
         public static int Rastgele_Tam_Sayi(int maksSayi = -1)
         {
-            Random random = new Random(DateTime.Now.Millisecond * DateTime.Now.Minute * DateTime.Now.Second);
+            Random random = new Random(Guid.NewGuid().GetHashCode());
             if (maksSayi == -1) return random.Next();
             return random.Next(maksSayi);
         }
@@ -1228,7 +1228,7 @@ namespace WelroDex
             bool buyukYukseklik = false;
             if (image.Width > cerceve_Genislik) genislikdenB = true;
             if (image.Height > cerceve_Yukseklik) yuksekliktenB = true;
-            if (image.Width > image.Height) buyukYukseklik = true;
+            if (image.Width / (double)cerceve_Genislik > image.Height / (double)cerceve_Yukseklik) buyukYukseklik = true;
 
 
             if (genislikdenB | yuksekliktenB)
@@ -1699,11 +1699,12 @@ namespace WelroDex
         /// <returns></returns>
         public static bool CSV_DataGridKaydet(DataGridView dg, string dosyaYolu, string baslik = "")
         {
+            StreamWriter sw = null;
             try
             {
                 string veri = "";
                 FileStream fs = new FileStream(dosyaYolu, FileMode.Create, FileAccess.Write);
-                StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                sw = new StreamWriter(fs, Encoding.Default);
 
                 sw.WriteLine(baslik);
                 sw.WriteLine("\n");
@@ -1727,6 +1728,7 @@ namespace WelroDex
                 int indexAssignment = -1;
                 for (int i = 0; i < dg.Rows.Count; i++)
                 {
+                    if (dg.Rows[i].IsNewRow) continue;
                     veri = "";
                     for (int k = 0; k < kolonlar.Length; k++)
                     {
@@ -1737,9 +1739,9 @@ namespace WelroDex
 
                         indexAssignment = kolonlar[k].Index;
 
-                        if (k == ilkGorunen) veri = dg.Rows[i].Cells[indexAssignment].Value.ToString();
+                        if (k == ilkGorunen) veri = Convert.ToString(dg.Rows[i].Cells[indexAssignment].Value);
                         else
-                            veri += ";" + dg.Rows[i].Cells[indexAssignment].Value.ToString();
+                            veri += ";" + Convert.ToString(dg.Rows[i].Cells[indexAssignment].Value);
                     }
                     sw.WriteLine(veri);
                 }
@@ -1751,6 +1753,10 @@ namespace WelroDex
             {
                 MessageBox.Show(hata.Message);
                 return false;
+            }
+            finally
+            {
+                if (sw != null) sw.Close();
             }
         }
         /// <summary>

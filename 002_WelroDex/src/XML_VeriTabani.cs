@@ -160,7 +160,7 @@ namespace WelroDex
             string kaydedilecek_String = xmlDocument.OuterXml;
 
             if (kaydedilecek_String.IndexOf("<?xml") == -1)
-                kaydedilecek_String = "<?xml version=\"1.0\" encoding=\"iso - 8859 - 9\"?>" + kaydedilecek_String;
+                kaydedilecek_String = "<?xml version=\"1.0\" encoding=\"iso-8859-9\"?>" + kaydedilecek_String;
 
             bool cevap = Tools.TxtDosyaYaz(xml_VeriTabani_DosyaYolu, kaydedilecek_String, true);
 

@@ -27,14 +27,14 @@ namespace WelroDex
             {
                 if (stringSize.Width > genislik)
                 {
-                    gelenDeger = (int)(genislik / uzunlukSkalasi) - 1;
+                    gelenDeger = Math.Max((int)(genislik / uzunlukSkalasi) - 1, 0);
 
                     sayiTutucu = text.Substring(0, gelenDeger);
                     stringSize = e.Graphics.MeasureString(sayiTutucu + "...", font);
 
                     if (stringSize.Width > genislik)
                     {
-                        while (stringSize.Width >= genislik)
+                        while (stringSize.Width >= genislik && sayiTutucu.Length > 0)
                         {
                             sayiTutucu = sayiTutucu.Substring(0, sayiTutucu.Length - 1);
                             stringSize = e.Graphics.MeasureString(sayiTutucu + "...", font);
@@ -66,7 +66,7 @@ namespace WelroDex
                         {
                             if (sayiTutucu != "")
                             {
-                                sayiTutucu = sayiTutucu.Remove(sayiTutucu.Length - 3, 3);
+                                sayiTutucu = sayiTutucu.Remove(Math.Max(sayiTutucu.Length - 3, 0));
                                 temp = "...";
                                 break;
                             }
@@ -116,12 +116,16 @@ namespace WelroDex
                 new PointF(target.Left,target.Bottom),
             };
 
-            e.Graphics.Transform = new Matrix(rect, destinationPoints);
+            GraphicsState sayfaDurumu = e.Graphics.Save();
+            Matrix donusum = new Matrix(rect, destinationPoints);
+            e.Graphics.Transform = donusum;
             e.Graphics.RotateTransform(rotate);
 
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             e.Graphics.FillPath(Brushes.Black, p);
 
+            e.Graphics.Restore(sayfaDurumu);
+            donusum.Dispose();
             p.Dispose();
             stringf.Dispose();
             font.Dispose();
