@@ -17,7 +17,7 @@ namespace WelroDex
         {
             string EmailPattern = @"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}" +
                   @"\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\" +
-                  @".)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
+                  @".)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$";
 
             Regex EmailReg = new Regex(EmailPattern);
 

@@ -1060,6 +1060,8 @@ namespace WelroDex
             GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, GenislikToplam - 1 - doldurmaBoyutu, 0, GenislikToplam - 1 - doldurmaBoyutu, SolUsDegeri);
             GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, 0, GenislikToplam, 0);
             GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, SolUsDegeri - 1 - doldurmaBoyutu, GenislikToplam, SolUsDegeri - 1 - doldurmaBoyutu);
+            GraphicFonksiyonlarim.Dispose();
+            KalemBoyutlari.Dispose();
         }
         /// <summary>
         /// Kaynak Gösterilerek Hazırlanmış Güzel Bir Method
@@ -1303,6 +1305,7 @@ namespace WelroDex
         public static Form NameSpace_ile_Form_Cagirma(string nameSpaceAdi, string formAdi)
         {
             Type type = Type.GetType(nameSpaceAdi + "." + formAdi);
+            if (type == null) return null;
 
             var formInstance = Activator.CreateInstance(type) as Form;
 
