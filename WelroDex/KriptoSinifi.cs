@@ -72,7 +72,7 @@ namespace WelroDex
         /// <returns></returns>
         public string Coz(string strGiris, string anahtar24, string iv8)
         {
-            string sifreliSonuc = "";
+            string cozulmusSonuc = "";
             if (strGiris == "" || strGiris == null) //Sifrelerken boş veri kontrolu
             {
                 throw new ArgumentNullException("Şifrelenecek veri yok.");
@@ -83,11 +83,11 @@ namespace WelroDex
             MemoryStream MmryStrm = new MemoryStream(Convert.FromBase64String(strGiris));//sifrelenmiş veri 64 olduğundan çevir
             CryptoStream EncStrm = new CryptoStream(MmryStrm, encryptDES.CreateDecryptor(keys, iv), CryptoStreamMode.Read);
             StreamReader Rdr = new StreamReader(EncStrm);
-            sifreliSonuc = Rdr.ReadToEnd();
+            cozulmusSonuc = Rdr.ReadToEnd();
             Rdr.Dispose();
             EncStrm.Dispose();
             MmryStrm.Dispose();
-            return sifreliSonuc;
+            return cozulmusSonuc;
         }
     }
 }

@@ -48,10 +48,10 @@ namespace WelroDex
             }
         }
 
-        private void degiskenleriGuncelle(int a, bool b)
+        private void degiskenleriGuncelle(int sira, bool durdur)
         {
-            ipTaramaSirasi = a;
-            ipTaramaDurdur = b;
+            ipTaramaSirasi = sira;
+            ipTaramaDurdur = durdur;
         }
 
         private void olayYayinla(Action olay)
@@ -64,7 +64,7 @@ namespace WelroDex
 
         private void KanalIleIpTara(string agGecidi)
         {
-            bool pc;
+            bool cihazVar;
             string ip = "";
             String agAdresi = "";
 
@@ -74,8 +74,8 @@ namespace WelroDex
             for (int i = 0; i < 255; i++)
             {
                 ip = agAdresi + "." + i;
-                pc = pingAt(ip);
-                if (pc)
+                cihazVar = pingAt(ip);
+                if (cihazVar)
                 {
                     if (IpBulundu != null) olayYayinla(() => IpBulundu(this, new NetworkSinifiEventsArgs(ip)));
                 }
@@ -286,23 +286,23 @@ namespace WelroDex
                     }
 
                     UnicastIPAddressInformationCollection unicastIPInfoCol = adapter.GetIPProperties().UnicastAddresses;
-                    foreach (UnicastIPAddressInformation unicatIPInfo in unicastIPInfoCol)
+                    foreach (UnicastIPAddressInformation unicastIPInfo in unicastIPInfoCol)
                     {
-                        if (unicatIPInfo.Address.ToString().Split('.').Length != 4)
+                        if (unicastIPInfo.Address.ToString().Split('.').Length != 4)
                         {
                             continue;
                         }
-                        if (unicatIPInfo.Address.ToString().Trim() == "127.0.0.1")
+                        if (unicastIPInfo.Address.ToString().Trim() == "127.0.0.1")
                         {
                             continue;
                         }
-                        if (!unicatIPInfo.IsDnsEligible)
+                        if (!unicastIPInfo.IsDnsEligible)
                         {
                             continue;
                         }
 
                         ip_Kontrol = true;
-                        return unicatIPInfo.Address.ToString();
+                        return unicastIPInfo.Address.ToString();
                     }
                 }
             }

@@ -282,8 +282,8 @@ namespace WelroDex
         /// <returns></returns>
         public static bool ProgramKapat(string programAdi)
         {
-            System.Diagnostics.Process[] pp = System.Diagnostics.Process.GetProcesses();
-            foreach (System.Diagnostics.Process program in pp)
+            System.Diagnostics.Process[] islemler = System.Diagnostics.Process.GetProcesses();
+            foreach (System.Diagnostics.Process program in islemler)
             {
                 if (program.ProcessName == programAdi)
                 {
@@ -301,13 +301,13 @@ namespace WelroDex
         /// <returns></returns>
         public static bool ProgramKapat(System.Diagnostics.Process program)
         {
-            System.Diagnostics.Process[] pp = System.Diagnostics.Process.GetProcesses();
-            foreach (System.Diagnostics.Process fp in pp)
+            System.Diagnostics.Process[] islemler = System.Diagnostics.Process.GetProcesses();
+            foreach (System.Diagnostics.Process islem in islemler)
             {
-                if (fp.ProcessName == program.ProcessName && fp.Id == program.Id)
+                if (islem.ProcessName == program.ProcessName && islem.Id == program.Id)
                 {
-                    fp.Kill();
-                    fp.WaitForExit();
+                    islem.Kill();
+                    islem.WaitForExit();
                     return true;
                 }
             }
@@ -321,8 +321,8 @@ namespace WelroDex
         public static ArrayList CalisanProgramlarinListesi(bool sadeceNameYolla = true)
         {
             ArrayList programlar = new ArrayList();
-            System.Diagnostics.Process[] pp = System.Diagnostics.Process.GetProcesses();
-            foreach (System.Diagnostics.Process program in pp)
+            System.Diagnostics.Process[] islemler = System.Diagnostics.Process.GetProcesses();
+            foreach (System.Diagnostics.Process program in islemler)
             {
                 if (sadeceNameYolla)
                     programlar.Add(program.ProcessName);
@@ -340,8 +340,8 @@ namespace WelroDex
             int sonuc = -1;
             int bulNo = 0;
             string bulunan = System.IO.Path.GetFileNameWithoutExtension(Application.ExecutablePath);
-            ArrayList ssss = CalisanProgramlarinListesi(true);
-            foreach (object item in ssss)
+            ArrayList calisanProgramlar = CalisanProgramlarinListesi(true);
+            foreach (object item in calisanProgramlar)
             {
                 if (item.ToString() == (bulunan + ".vshost"))
                 {
@@ -498,8 +498,8 @@ namespace WelroDex
         {
             SortedList diziler = null;
             if (!File.Exists(dosyaYolu)) { return diziler; }
-            int indexASsignment = 0;
-            string deneme = "";
+            int anahtarNo = 0;
+            string anahtar = "";
             StreamReader oku = null;
             try
             {
@@ -520,19 +520,19 @@ namespace WelroDex
                             if (dosyadan.Length > 1 && dosyadan[dosyadan.Length - 1] == ']') { continue; }
                             if (dosyadan.IndexOf("=") == -1) { continue; }
 
-                            deneme = dosyadan.Substring(0, dosyadan.IndexOf("="));
-                            bool sonuc = int.TryParse(deneme, out indexASsignment);
+                            anahtar = dosyadan.Substring(0, dosyadan.IndexOf("="));
+                            bool sonuc = int.TryParse(anahtar, out anahtarNo);
                             if (sonuc)
                                 if ((dosyadan.IndexOf("=") + 1) < dosyadan.Length)
-                                    diziler.Add(indexASsignment, dosyadan.Substring(dosyadan.IndexOf("=") + 1));
+                                    diziler.Add(anahtarNo, dosyadan.Substring(dosyadan.IndexOf("=") + 1));
                         }
                     }
                 }
 
             }
-            catch (Exception tt)
+            catch (Exception hata)
             {
-                MessageBox.Show("Hata : " + tt.Message);
+                MessageBox.Show("Hata : " + hata.Message);
             }
 
             return diziler;
@@ -772,9 +772,9 @@ namespace WelroDex
                     }
                 }
             }
-            catch (Exception le)
+            catch (Exception hata)
             {
-                MessageBox.Show(le.Message + "  Dosya Hatası");
+                MessageBox.Show(hata.Message + "  Dosya Hatası");
             }
             finally
             {
@@ -1054,12 +1054,12 @@ namespace WelroDex
             Graphics GraphicFonksiyonlarim;
 
             int GenislikToplam = nesne.Width;
-            int SolUsDegeri = nesne.Height;
+            int YukseklikToplam = nesne.Height;
             GraphicFonksiyonlarim = nesne.CreateGraphics();
-            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, 0, 0, SolUsDegeri);
-            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, GenislikToplam - 1 - doldurmaBoyutu, 0, GenislikToplam - 1 - doldurmaBoyutu, SolUsDegeri);
+            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, 0, 0, YukseklikToplam);
+            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, GenislikToplam - 1 - doldurmaBoyutu, 0, GenislikToplam - 1 - doldurmaBoyutu, YukseklikToplam);
             GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, 0, GenislikToplam, 0);
-            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, SolUsDegeri - 1 - doldurmaBoyutu, GenislikToplam, SolUsDegeri - 1 - doldurmaBoyutu);
+            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, YukseklikToplam - 1 - doldurmaBoyutu, GenislikToplam, YukseklikToplam - 1 - doldurmaBoyutu);
             GraphicFonksiyonlarim.Dispose();
             KalemBoyutlari.Dispose();
         }
@@ -1182,8 +1182,8 @@ namespace WelroDex
         /// <returns></returns>
         public static string NameSpace_Adi()
         {
-            Assembly Parts = System.Reflection.Assembly.GetExecutingAssembly();
-            return Parts.GetName().Name;
+            Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
+            return asm.GetName().Name;
         }
 
         /// <summary>
@@ -1208,10 +1208,10 @@ namespace WelroDex
         /// <returns></returns>
         public static Bitmap Resourceden_Resim_Getir(string imageName)
         {
-            Assembly Parts = System.Reflection.Assembly.GetExecutingAssembly();
-            string ProjeName = Parts.GetName().Name + ".Properties.Resources";
-            System.Resources.ResourceManager image = new System.Resources.ResourceManager(ProjeName, Parts);
-            Bitmap bmp = (Bitmap)image.GetObject(imageName); //.jpg yapmadan yazabiliyoruz sadece
+            Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
+            string kaynakAdi = asm.GetName().Name + ".Properties.Resources";
+            System.Resources.ResourceManager kaynaklar = new System.Resources.ResourceManager(kaynakAdi, asm);
+            Bitmap bmp = (Bitmap)kaynaklar.GetObject(imageName); //.jpg yapmadan yazabiliyoruz sadece
             return bmp;
         }
         /// <summary>
@@ -1224,24 +1224,24 @@ namespace WelroDex
         public static Image Resmi_Cerceveye_Ayarla(int cerceve_Genislik, int cerceve_Yukseklik, Image image)
         {
             Image sonResim = null;
-            double b = 0d;
+            double oran = 0d;
             bool genislikdenB = false;
             bool yuksekliktenB = false;
-            bool buyukYukseklik = false;
+            bool genislikOraniBuyuk = false;
             if (image.Width > cerceve_Genislik) genislikdenB = true;
             if (image.Height > cerceve_Yukseklik) yuksekliktenB = true;
-            if (image.Width / (double)cerceve_Genislik > image.Height / (double)cerceve_Yukseklik) buyukYukseklik = true;
+            if (image.Width / (double)cerceve_Genislik > image.Height / (double)cerceve_Yukseklik) genislikOraniBuyuk = true;
 
 
             if (genislikdenB | yuksekliktenB)
             {
-                if (buyukYukseklik)
+                if (genislikOraniBuyuk)
                 {
                     if (image.Width > cerceve_Genislik)
                     {
-                        b = image.Width / ((double)cerceve_Genislik);
+                        oran = image.Width / ((double)cerceve_Genislik);
                         int x = cerceve_Genislik;
-                        int y = (int)(image.Height / b);
+                        int y = (int)(image.Height / oran);
                         sonResim = new Bitmap(image, x, y);
                     }
                     else
@@ -1251,8 +1251,8 @@ namespace WelroDex
                 {
                     if (image.Height > cerceve_Yukseklik)
                     {
-                        b = image.Height / ((double)cerceve_Yukseklik);
-                        int x = (int)(image.Width / b);
+                        oran = image.Height / ((double)cerceve_Yukseklik);
+                        int x = (int)(image.Width / oran);
                         int y = cerceve_Yukseklik;
                         sonResim = new Bitmap(image, x, y);
                     }
@@ -1411,11 +1411,11 @@ namespace WelroDex
                 long size = (int)br.BaseStream.Length;
                 byte[] data = new byte[size];
 
-                int bineryFile;
+                int okunanByte;
                 while (size != sayac)
                 {
-                    bineryFile = br.ReadByte();
-                    data[sayac] = (byte)bineryFile;
+                    okunanByte = br.ReadByte();
+                    data[sayac] = (byte)okunanByte;
                     sayac++;
 
                 }
@@ -1510,14 +1510,14 @@ namespace WelroDex
             if (AssemblyCheck == null) return null;
 
             List<Type> _SelectedTypes = AssemblyCheck.GetTypes().ToList();
-            bool c1 = false;
-            bool c2 = false;
+            bool bilesenMi = false;
+            bool kapsayiciMi = false;
             if (_SelectedTypes != null)
             {
                 foreach (Type item in _SelectedTypes)
                 {
-                    c1 = false;
-                    c2 = false;
+                    bilesenMi = false;
+                    kapsayiciMi = false;
                     if (item.GetInterfaces() != null)
                         if (item.GetInterfaces().Length > 0)
                         {
@@ -1525,17 +1525,17 @@ namespace WelroDex
                             {
                                 if (item.GetInterfaces()[i].Name == "IComponent")
                                 {
-                                    c1 = true;
+                                    bilesenMi = true;
                                 }
 
                                 if (item.GetInterfaces()[i].Name == "IContainerControl")
                                 {
-                                    c2 = true;
+                                    kapsayiciMi = true;
                                 }
 
                             }
                         }
-                    if (c1 == true && c2 == true)
+                    if (bilesenMi == true && kapsayiciMi == true)
                     {
                         Formlar.Add(item.Name);
                     }
@@ -1728,7 +1728,7 @@ namespace WelroDex
                 }
                 sw.WriteLine(veri);
 
-                int indexAssignment = -1;
+                int sutunIndex = -1;
                 for (int i = 0; i < dg.Rows.Count; i++)
                 {
                     if (dg.Rows[i].IsNewRow) continue;
@@ -1740,11 +1740,11 @@ namespace WelroDex
                             continue;
                         }
 
-                        indexAssignment = kolonlar[k].Index;
+                        sutunIndex = kolonlar[k].Index;
 
-                        if (k == ilkGorunen) veri = Convert.ToString(dg.Rows[i].Cells[indexAssignment].Value);
+                        if (k == ilkGorunen) veri = Convert.ToString(dg.Rows[i].Cells[sutunIndex].Value);
                         else
-                            veri += ";" + Convert.ToString(dg.Rows[i].Cells[indexAssignment].Value);
+                            veri += ";" + Convert.ToString(dg.Rows[i].Cells[sutunIndex].Value);
                     }
                     sw.WriteLine(veri);
                 }

@@ -5,7 +5,7 @@ using System.Timers;
 namespace WelroDex
 {
     #region Configurations
-    #region XMFL tipleri
+    #region XML tipleri
     enum XML_VeriTipi
     {
         Xml_VT_Object,

@@ -55,10 +55,10 @@ namespace WelroDex
             xmlDoc.RemoveAll();
             string str = Tools.TxtDosyasiOku(xml_VeriTabani_DosyaYolu);
             xmlDoc.LoadXml(str);
-            XmlNode nodes = xmlDoc.DocumentElement;
+            XmlNode root = xmlDoc.DocumentElement;
             XmlNode node_xmlTablo = null;
 
-            foreach (XmlNode node in nodes.ChildNodes)
+            foreach (XmlNode node in root.ChildNodes)
             {
                 if (node.Name.ToLower().Trim() == xml_TabloAdi.ToLower().Trim())
                 {
@@ -86,9 +86,9 @@ namespace WelroDex
 
             dondurulenSatirId++;
             xml_nodes_sablon_satir.Attributes[0].Value = dondurulenSatirId.ToString();
-            bool tf = xml_Dosyaya_Kaydet(xmlDoc);
+            bool cevap = xml_Dosyaya_Kaydet(xmlDoc);
 
-            if (tf == true)
+            if (cevap == true)
                 return dondurulenSatirId;
 
             return -1;
@@ -112,10 +112,10 @@ namespace WelroDex
             xmlDoc.RemoveAll();
             string str = Tools.TxtDosyasiOku(xml_VeriTabani_DosyaYolu);
             xmlDoc.LoadXml(str);
-            XmlNode nodes = xmlDoc.DocumentElement;
+            XmlNode root = xmlDoc.DocumentElement;
             XmlNode node_xmlTablo = null;
 
-            foreach (XmlNode node in nodes.ChildNodes)
+            foreach (XmlNode node in root.ChildNodes)
             {
                 if (node.Name.ToLower().Trim() == xml_TabloAdi.ToLower().Trim())
                 {
@@ -289,12 +289,12 @@ namespace WelroDex
             xmlDoc.RemoveAll();
             string str = Tools.TxtDosyasiOku(xml_VeriTabani_DosyaYolu);
             xmlDoc.LoadXml(str);
-            XmlNode nodes = xmlDoc.DocumentElement;
+            XmlNode root = xmlDoc.DocumentElement;
             XmlNode node_xmlTablo = null;
 
             #region Tablo Aranıyor
 
-            foreach (XmlNode node in nodes.ChildNodes)
+            foreach (XmlNode node in root.ChildNodes)
             {
                 if (node.Name.ToLower().Trim() == xml_TabloAdi.ToLower().Trim())
                 {
@@ -337,7 +337,7 @@ namespace WelroDex
 
             dondurulenSatirId++;
             xml_nodes_sablon_satir.Attributes[0].Value = dondurulenSatirId.ToString();
-            XmlNode xml= xmlDoc.CreateElement("Satir");
+            XmlNode yeni_Satir = xmlDoc.CreateElement("Satir");
 
             #region ID_Sutunu True olanı arar
             string ID_SutunAdi = "";
@@ -362,27 +362,27 @@ namespace WelroDex
                 return false;
 
             #region ID değeri yazılıyor 
-            XmlAttribute x_ = xmlDoc.CreateAttribute(ID_SutunAdi);
+            XmlAttribute id_Ozelligi = xmlDoc.CreateAttribute(ID_SutunAdi);
             if (ID_Sutunu_Otomatik == true)
-                x_.Value = dondurulenSatirId.ToString();
+                id_Ozelligi.Value = dondurulenSatirId.ToString();
             else
             {
                 try
                 {
-                    x_.Value = Convert.ToInt32(Veriler[0].ToString()).ToString();
+                    id_Ozelligi.Value = Convert.ToInt32(Veriler[0].ToString()).ToString();
                 }
                 catch (Exception)
                 {
 
-                    x_.Value = dondurulenSatirId.ToString();
+                    id_Ozelligi.Value = dondurulenSatirId.ToString();
                 }
             }
 
-            xml.Attributes.Append(x_);
+            yeni_Satir.Attributes.Append(id_Ozelligi);
 
             #endregion
 
-            int degerTutucu = -1;
+            int sutun_Sirasi = -1;
 
             for (int i = 0; i < node_xmlTablo.ChildNodes[0].ChildNodes.Count; i++)
             {
@@ -394,32 +394,32 @@ namespace WelroDex
                 if (sutun_Name.Trim().ToLower() == ID_SutunAdi.Trim().ToLower())
                     continue;
 
-                degerTutucu = -1;
+                sutun_Sirasi = -1;
                 for (int x = 0; x < Sutun_Adlari.Count; x++)
                 {
                     if (sutun_Name.Trim().ToLower() == Sutun_Adlari[x].ToString().Trim().ToLower())
                     {
-                        degerTutucu = x;
+                        sutun_Sirasi = x;
                         break;
                     }
                 }
 
-                if (degerTutucu != -1)
+                if (sutun_Sirasi != -1)
                 {
-                    XmlAttribute x = xmlDoc.CreateAttribute(Sutun_Adlari[degerTutucu].ToString());
+                    XmlAttribute x = xmlDoc.CreateAttribute(Sutun_Adlari[sutun_Sirasi].ToString());
                     
-                    x.Value = Veriler[degerTutucu].ToString();
-                    xml.Attributes.Append(x);
+                    x.Value = Veriler[sutun_Sirasi].ToString();
+                    yeni_Satir.Attributes.Append(x);
                 }
                 else
                 {
                     XmlAttribute x = xmlDoc.CreateAttribute(sutun_Name);
                     x.Value = Sablondan_Ozellik_Degeri_Al(node_xmlTablo.ChildNodes[0], sutun_Name, "Varsayilan_Deger");
-                    xml.Attributes.Append(x);
+                    yeni_Satir.Attributes.Append(x);
                 }
             }
 
-            node_xmlTablo.AppendChild(xml);
+            node_xmlTablo.AppendChild(yeni_Satir);
 
             bool cevap = xml_Dosyaya_Kaydet(xmlDoc);
 
@@ -440,7 +440,7 @@ namespace WelroDex
 
             DataTable dt = new DataTable();
             string str = "";
-            XmlNode nodes = null;
+            XmlNode root = null;
             XmlNode node_xmlTablo = null;
 
             #region File Okutma
@@ -449,7 +449,7 @@ namespace WelroDex
                 xmlDoc.RemoveAll();
                 str = Tools.TxtDosyasiOku(xml_VeriTabani_DosyaYolu);
                 xmlDoc.LoadXml(str);
-                nodes = xmlDoc.DocumentElement;
+                root = xmlDoc.DocumentElement;
                 node_xmlTablo = null;
             }
             catch (Exception)
@@ -459,7 +459,7 @@ namespace WelroDex
                 xmlDoc.RemoveAll();
                 str = Tools.TxtDosyasiOku(xml_VeriTabani_DosyaYolu);
                 xmlDoc.LoadXml(str);
-                nodes = xmlDoc.DocumentElement;
+                root = xmlDoc.DocumentElement;
                 node_xmlTablo = null;
             }
             
@@ -467,7 +467,7 @@ namespace WelroDex
 
             #region Tablo Aranıyor
 
-            foreach (XmlNode node in nodes.ChildNodes)
+            foreach (XmlNode node in root.ChildNodes)
             {
                 if (node.Name.ToLower().Trim() == xml_TabloAdi.ToLower().Trim())
                 {
@@ -501,24 +501,24 @@ namespace WelroDex
 
             #region Datatable dinamik satır ekleniyor
             string sutun_Name = "";
-            XmlNode node_SatirID = null;
+            XmlNode node_Satir = null;
             bool xml_col_exists = false;
             DataRow dr = null;
 
             for (int i = 1; i < node_xmlTablo.ChildNodes.Count; i++)
             {
                 dr = dt.NewRow();
-                node_SatirID = node_xmlTablo.ChildNodes[i];
+                node_Satir = node_xmlTablo.ChildNodes[i];
 
                 for (int x = 0; x < dt.Columns.Count; x++)
                 {
                     sutun_Name = dt.Columns[x].ColumnName;
 
-                    xml_col_exists = xmlAttributeKontrol(node_SatirID.Attributes, sutun_Name);
+                    xml_col_exists = xmlAttributeKontrol(node_Satir.Attributes, sutun_Name);
 
                     if (xml_col_exists == true)
                     {
-                        dr[sutun_Name] = node_SatirID.Attributes[sutun_Name].Value;
+                        dr[sutun_Name] = node_Satir.Attributes[sutun_Name].Value;
                     }
                     else
                     {
@@ -607,12 +607,12 @@ namespace WelroDex
             xmlDoc.RemoveAll();
             string str = Tools.TxtDosyasiOku(xml_VeriTabani_DosyaYolu);
             xmlDoc.LoadXml(str);
-            XmlNode nodes = xmlDoc.DocumentElement;
+            XmlNode root = xmlDoc.DocumentElement;
             XmlNode node_xmlTablo = null;
 
             #region Tablo Aranıyor
 
-            foreach (XmlNode node in nodes.ChildNodes)
+            foreach (XmlNode node in root.ChildNodes)
             {
                 if (node.Name.ToLower().Trim() == xml_TabloAdi.ToLower().Trim())
                 {
@@ -626,33 +626,33 @@ namespace WelroDex
 
             #endregion
 
-            XmlNode node_SatirID = null;
+            XmlNode node_Satir = null;
             bool xml_col_exists = false;
             bool xml_child_col_exists = false;
-            bool tf = false;
+            bool degisti = false;
 
             #region Satırları Geziyor
 
             for (int i = 1; i < node_xmlTablo.ChildNodes.Count; i++)
             {
-                node_SatirID = node_xmlTablo.ChildNodes[i];
+                node_Satir = node_xmlTablo.ChildNodes[i];
 
-                xml_col_exists = xmlAttributeKontrol(node_SatirID.Attributes, satir_ozellikAdi);
+                xml_col_exists = xmlAttributeKontrol(node_Satir.Attributes, satir_ozellikAdi);
 
                 if (xml_col_exists == true)
                 {
-                    if (node_SatirID.Attributes[satir_ozellikAdi].Value == karsilastirilacakDeger.ToString())
+                    if (node_Satir.Attributes[satir_ozellikAdi].Value == karsilastirilacakDeger.ToString())
                     {
                         #region Satırdaki değerleri değiştiriyor
 
                         for (int x = 0; x < Sutunlar.Count; x++)
                         {
-                            xml_child_col_exists = xmlAttributeKontrol(node_SatirID.Attributes, Sutunlar[x].ToString());
+                            xml_child_col_exists = xmlAttributeKontrol(node_Satir.Attributes, Sutunlar[x].ToString());
 
                             if (xml_child_col_exists)
                             {
-                                node_SatirID.Attributes[Sutunlar[x].ToString()].Value = Veriler[x].ToString();
-                                tf = true;
+                                node_Satir.Attributes[Sutunlar[x].ToString()].Value = Veriler[x].ToString();
+                                degisti = true;
                             }
 
                         }
@@ -662,7 +662,7 @@ namespace WelroDex
             }
             #endregion
 
-            if (tf == true)
+            if (degisti == true)
             {
                 bool cevap = xml_Dosyaya_Kaydet(xmlDoc);
 
@@ -688,12 +688,12 @@ namespace WelroDex
 
             string str = Tools.TxtDosyasiOku(xml_VeriTabani_DosyaYolu);
             xmlDoc.LoadXml(str);
-            XmlNode nodes = xmlDoc.DocumentElement;
+            XmlNode root = xmlDoc.DocumentElement;
             XmlNode node_xmlTablo = null;
 
             #region Tablo Aranıyor
 
-            foreach (XmlNode node in nodes.ChildNodes)
+            foreach (XmlNode node in root.ChildNodes)
             {
                 if (node.Name.ToLower().Trim() == xml_TabloAdi.ToLower().Trim())
                 {
@@ -740,13 +740,13 @@ namespace WelroDex
 
             string str = Tools.TxtDosyasiOku(xml_VeriTabani_DosyaYolu);
             xmlDoc.LoadXml(str);
-            XmlNode nodes = xmlDoc.DocumentElement;
+            XmlNode root = xmlDoc.DocumentElement;
             XmlNode node_xmlTablo = null;
             bool cevap = false;
 
             #region Tablo Aranıyor
 
-            foreach (XmlNode node in nodes.ChildNodes)
+            foreach (XmlNode node in root.ChildNodes)
             {
                 if (node.Name.ToLower().Trim() == xml_TabloAdi.ToLower().Trim())
                 {

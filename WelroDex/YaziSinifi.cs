@@ -11,8 +11,8 @@ namespace WelroDex
         //--Public -----------------------------------//
         public string textBoyutAyarla(string text, Font font, int genislik, int yukseklik, bool satir, PrintPageEventArgs e)
         {
-            string sayiTutucu = "";
-            int gelenDeger = 0;
+            string sonucYazi = "";
+            int sigenHarfSayisi = 0;
             SizeF stringSize = new SizeF();
             SizeF harfGenislikOlcusu = new SizeF();
             text = text.Replace("\n", " ");
@@ -27,22 +27,22 @@ namespace WelroDex
             {
                 if (stringSize.Width > genislik)
                 {
-                    gelenDeger = Math.Max((int)(genislik / uzunlukSkalasi) - 1, 0);
+                    sigenHarfSayisi = Math.Max((int)(genislik / uzunlukSkalasi) - 1, 0);
 
-                    sayiTutucu = text.Substring(0, gelenDeger);
-                    stringSize = e.Graphics.MeasureString(sayiTutucu + "...", font);
+                    sonucYazi = text.Substring(0, sigenHarfSayisi);
+                    stringSize = e.Graphics.MeasureString(sonucYazi + "...", font);
 
                     if (stringSize.Width > genislik)
                     {
-                        while (stringSize.Width >= genislik && sayiTutucu.Length > 0)
+                        while (stringSize.Width >= genislik && sonucYazi.Length > 0)
                         {
-                            sayiTutucu = sayiTutucu.Substring(0, sayiTutucu.Length - 1);
-                            stringSize = e.Graphics.MeasureString(sayiTutucu + "...", font);
+                            sonucYazi = sonucYazi.Substring(0, sonucYazi.Length - 1);
+                            stringSize = e.Graphics.MeasureString(sonucYazi + "...", font);
                         }
                     }
 
-                    sayiTutucu += "...";
-                    return sayiTutucu;
+                    sonucYazi += "...";
+                    return sonucYazi;
                 }
                 else
                 {
@@ -64,9 +64,9 @@ namespace WelroDex
 
                         if ((stringSize.Height * sayac) >= yukseklik)
                         {
-                            if (sayiTutucu != "")
+                            if (sonucYazi != "")
                             {
-                                sayiTutucu = sayiTutucu.Remove(Math.Max(sayiTutucu.Length - 3, 0));
+                                sonucYazi = sonucYazi.Remove(Math.Max(sonucYazi.Length - 3, 0));
                                 temp = "...";
                                 break;
                             }
@@ -75,7 +75,7 @@ namespace WelroDex
 
                         if (stringSize.Width > genislik)
                         {
-                            sayiTutucu = sayiTutucu + temp + "\n";
+                            sonucYazi = sonucYazi + temp + "\n";
                             temp = "";
                             temp = item;
                             sayac++;
@@ -89,9 +89,9 @@ namespace WelroDex
                         }
                     }
 
-                    sayiTutucu += temp;
+                    sonucYazi += temp;
 
-                    return sayiTutucu;
+                    return sonucYazi;
                 }
                 else
                 {
@@ -99,7 +99,7 @@ namespace WelroDex
                 }
             }
 
-            return sayiTutucu;
+            return sonucYazi;
         }
         public void yaziStretch(Rectangle target, string yazi, Font font, int rotate, PrintPageEventArgs e)
         {
