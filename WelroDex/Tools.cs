@@ -670,7 +670,7 @@ namespace WelroDex
         public static void Bekleme(int miliSaniye)
         {
             DateTime eskiZaman = DateTime.Now;
-            TimeSpan zaman = TimeSpan.Parse("0");
+            TimeSpan zaman = TimeSpan.Zero;
             while (zaman.TotalMilliseconds < miliSaniye)
             {
                 Application.DoEvents();
@@ -829,8 +829,7 @@ namespace WelroDex
                 {
                     using (yaz = new StreamWriter(dosyaYaz, Encoding.Default))
                     {
-                        char[] tmp = new char[yazilacakVeri.Length];
-                        tmp = yazilacakVeri.ToCharArray();
+                        char[] tmp = yazilacakVeri.ToCharArray();
                         yaz.Write(tmp, 0, yazilacakVeri.Length);
                         yaz.Close();
                     }
@@ -1048,8 +1047,7 @@ namespace WelroDex
         /// <param name="dashStyle"></param>
         public static void CerceveYerlestir(Control nesne, int BorderSize, Color color, DashStyle dashStyle)
         {
-            int doldurmaBoyutu = BorderSize;
-            Pen KalemBoyutlari = new Pen(color, doldurmaBoyutu);
+            Pen KalemBoyutlari = new Pen(color, BorderSize);
             KalemBoyutlari.DashStyle = dashStyle;
             Graphics GraphicFonksiyonlarim;
 
@@ -1057,9 +1055,9 @@ namespace WelroDex
             int YukseklikToplam = nesne.Height;
             GraphicFonksiyonlarim = nesne.CreateGraphics();
             GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, 0, 0, YukseklikToplam);
-            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, GenislikToplam - 1 - doldurmaBoyutu, 0, GenislikToplam - 1 - doldurmaBoyutu, YukseklikToplam);
+            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, GenislikToplam - 1 - BorderSize, 0, GenislikToplam - 1 - BorderSize, YukseklikToplam);
             GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, 0, GenislikToplam, 0);
-            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, YukseklikToplam - 1 - doldurmaBoyutu, GenislikToplam, YukseklikToplam - 1 - doldurmaBoyutu);
+            GraphicFonksiyonlarim.DrawLine(KalemBoyutlari, 0, YukseklikToplam - 1 - BorderSize, GenislikToplam, YukseklikToplam - 1 - BorderSize);
             GraphicFonksiyonlarim.Dispose();
             KalemBoyutlari.Dispose();
         }
@@ -1073,7 +1071,7 @@ namespace WelroDex
         private static PropertyDescriptor GetPropertyByName(string propName, Control Kontrol)
         {
 
-            PropertyDescriptor prop = TypeDescriptor.GetProperties(Kontrol)[propName]; ;
+            PropertyDescriptor prop = TypeDescriptor.GetProperties(Kontrol)[propName];
             if (prop == null)
                 throw new ArgumentException("Hata", propName);
             return prop;
@@ -1408,14 +1406,14 @@ namespace WelroDex
                 BinaryReader br = new BinaryReader(fs);
 
                 int sayac = 0;
-                long size = (int)br.BaseStream.Length;
+                long size = br.BaseStream.Length;
                 byte[] data = new byte[size];
 
-                int okunanByte;
+                byte okunanByte;
                 while (size != sayac)
                 {
                     okunanByte = br.ReadByte();
-                    data[sayac] = (byte)okunanByte;
+                    data[sayac] = okunanByte;
                     sayac++;
 
                 }
@@ -1565,13 +1563,13 @@ namespace WelroDex
                     continue;
                 }               
 
-                ac = (Form)item;
+                ac = item;
                 foreach (object item2 in ac.Controls)
                 {
                     if (item2 != null)
                         if (item2.GetType().Name == nesneTipAdi)
                         {
-                            Kontroller.Add((Control)item2);
+                            Kontroller.Add(item2);
                         }
                 }
             }
@@ -1599,7 +1597,7 @@ namespace WelroDex
                     continue;
                 }
 
-                ac = (Form)item;
+                ac = item;
                 if (ac.Name.Trim() != formAdi)
                 {
                     continue;
@@ -1609,7 +1607,7 @@ namespace WelroDex
                     if (item2 != null)
                         if (item2.GetType().Name == nesneTipAdi)
                         {
-                            Kontroller.Add((Control)item2);
+                            Kontroller.Add(item2);
                         }
                 }
             }
@@ -1631,7 +1629,7 @@ namespace WelroDex
                 if (item2 != null)
                     if (item2.GetType().Name.Trim() == nesneTipAdi.Trim())
                     {
-                        Kontroller.Add((Control)item2);
+                        Kontroller.Add(item2);
                     }
             }
             return Kontroller;
@@ -1653,9 +1651,7 @@ namespace WelroDex
         /// <returns></returns>
         public static string Executable_DosyaYolu()
         {
-            string x = "";
-            x = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
-            return x;
+            return System.IO.Path.GetDirectoryName(Application.ExecutablePath);
         }
 
         /// <summary>
@@ -1779,7 +1775,7 @@ namespace WelroDex
                 if (Sutun_Degerleri[i] == null)
                     return -1;
 
-                Sutun_Degerleri1[i] = (object)Sutun_Degerleri[i];
+                Sutun_Degerleri1[i] = Sutun_Degerleri[i];
             }
 
             return d.Rows.Add(Sutun_Degerleri1);

@@ -20,8 +20,7 @@ namespace WelroDex
             stringSize = e.Graphics.MeasureString(text, font);
             harfGenislikOlcusu = e.Graphics.MeasureString(".", font);
 
-            float uzunlukSkalasi = 0;
-            uzunlukSkalasi = stringSize.Width / (float)text.Length;
+            float uzunlukSkalasi = stringSize.Width / text.Length;
 
             if (satir == false)
             {
@@ -54,8 +53,7 @@ namespace WelroDex
                 if (stringSize.Width > genislik)
                 {
                     string[] ayirici = { " " };
-                    string str = text;
-                    string[] kelimeler = str.Split(ayirici, StringSplitOptions.RemoveEmptyEntries);
+                    string[] kelimeler = text.Split(ayirici, StringSplitOptions.RemoveEmptyEntries);
                     string temp = "";
                     int sayac = 1;
                     foreach (var item in kelimeler)
@@ -76,7 +74,6 @@ namespace WelroDex
                         if (stringSize.Width > genislik)
                         {
                             sonucYazi = sonucYazi + temp + "\n";
-                            temp = "";
                             temp = item;
                             sayac++;
                         }
