@@ -56,7 +56,7 @@ namespace WelroDex
             StrmWrtr.Flush();
             EncStrm.FlushFinalBlock();
             StrmWrtr.Flush();
-            sifreliSonuc = Convert.ToBase64String(MmryStrm.GetBuffer(), 0, (int)MmryStrm.Length);// hafızadaki verieyi sey64'leştir
+            sifreliSonuc = Convert.ToBase64String(MmryStrm.GetBuffer(), 0, (int)MmryStrm.Length);// hafızadaki verieyi base64'leştir
             StrmWrtr.Dispose();
             EncStrm.Dispose();
             MmryStrm.Dispose();
