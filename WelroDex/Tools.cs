@@ -337,23 +337,14 @@ namespace WelroDex
         /// <returns></returns>
         public static bool programCalisiyorMu()
         {
-            int sonuc = -1;
             int bulNo = 0;
             string bulunan = System.IO.Path.GetFileNameWithoutExtension(Application.ExecutablePath);
             ArrayList calisanProgramlar = CalisanProgramlarinListesi(true);
             foreach (object item in calisanProgramlar)
             {
-                if (item.ToString() == (bulunan + ".vshost"))
+                if (item.ToString() == bulunan)
                 {
-
-                }
-                else
-                {
-                    sonuc = item.ToString() == bulunan ? 0 : -1;
-                    if (sonuc != -1)
-                    {
-                        bulNo++;
-                    }
+                    bulNo++;
                 }
             }
             if (bulNo > 1)
